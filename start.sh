@@ -47,4 +47,5 @@ CONF
 nginx -c "$run/nginx.conf" -g 'daemon off;' &
 wait_for "curl -sf http://127.0.0.1:$port/Form/Setup/ProductSetup.aspx" "site (see $run/fastcgi.log)"
 echo "http://127.0.0.1:$port/Form/Setup/ProductSetup.aspx"
+echo "http://127.0.0.1:$port/Form/Setup/CustomerSetup.aspx"
 wait
