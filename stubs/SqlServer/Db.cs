@@ -30,15 +30,13 @@ class Db
         if (file != null && File.Exists(file)) File.Delete(file);
         conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file ?? ":memory:" }.ToString());
         conn.Open();
-        Run("PRAGMA foreign_keys = ON", null, out _);
     }
 
     static readonly Regex Identity = new Regex(@"\bINT\s+IDENTITY\s*\(\s*1\s*,\s*1\s*\)\s*PRIMARY\s+KEY\b", RegexOptions.IgnoreCase);
-    static readonly Regex MaxLen = new Regex(@"\b(\w*CHAR|VARBINARY)\s*\(\s*MAX\s*\)", RegexOptions.IgnoreCase);
     static readonly Regex FirstWord = new Regex(@"^\s*(?:(?:--[^\n]*\n|/\*.*?\*/)\s*)*(\w+)", RegexOptions.Singleline);
 
     // Only what SQLite lacks for this schema style (AUTOINCREMENT: identity values are never reused).
-    public static string Translate(string sql) => MaxLen.Replace(Identity.Replace(sql, "INTEGER PRIMARY KEY AUTOINCREMENT"), "$1");
+    public static string Translate(string sql) => Identity.Replace(sql, "INTEGER PRIMARY KEY AUTOINCREMENT");
 
     public List<Result> Run(string sql, IDictionary<string, object> pars, out string error)
     {
@@ -78,7 +76,6 @@ class Db
                 case long l: raw.sqlite3_bind_int64(st, i, l); break;
                 case double d: raw.sqlite3_bind_double(st, i, d); break;
                 case decimal m: raw.sqlite3_bind_double(st, i, (double)m); break;
-                case byte[] b: raw.sqlite3_bind_blob(st, i, b); break;
                 default: raw.sqlite3_bind_text(st, i, v.ToString()); break;
             }
         }
@@ -112,7 +109,7 @@ class Db
         if (rc != raw.SQLITE_DONE) throw new SqlError(raw.sqlite3_errmsg(db).utf8_to_string());
 
         string word = FirstWord.Match(raw.sqlite3_sql(st).utf8_to_string() ?? "").Groups[1].Value.ToUpperInvariant();
-        r.CurCmd = word switch { "INSERT" or "REPLACE" => 0xC3, "UPDATE" => 0xC5, "DELETE" => 0xC4, _ => 0xC1 };
+        r.CurCmd = word switch { "INSERT" => 0xC3, "UPDATE" => 0xC5, "DELETE" => 0xC4, _ => 0xC1 };
         if (n > 0) { r.HasCount = true; r.Count = r.Rows.Count; }
         else if (r.CurCmd != 0xC1) { r.HasCount = true; r.Count = raw.sqlite3_changes(db); }
         else r.CurCmd = 0;

@@ -80,20 +80,14 @@ class TdsReader
         return sql;
     }
 
-    // TYPE_INFO then value. Numbers come back as long/double/decimal, text as string, NULL as null.
+    // TYPE_INFO then value, for the types that AddWithValue sends: numbers come back as
+    // long/double/decimal, text as string, NULL as null.
     object Value()
     {
         byte t = U8();
         switch (t)
         {
-            case 0x1F: return null;                                     // NULL
-            case 0x30: case 0x32: return (long)U8();                     // tinyint, bit
-            case 0x34: return (long)(short)U16();                        // smallint
-            case 0x38: return (long)(int)U32();                          // int
-            case 0x7F: return (long)U64();                               // bigint
-            case 0x3B: return (double)BitConverter.ToSingle(Bytes(4));   // real
-            case 0x3E: return BitConverter.ToDouble(Bytes(8));           // float
-            case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24: // INTN BITN FLTN MONEYN DATETIMN GUID
+            case 0x26: case 0x68: case 0x6D:                             // INTN BITN FLTN
             {
                 U8();
                 int n = U8();
@@ -111,21 +105,21 @@ class TdsReader
                 for (int i = 0; i < scale; i++) d /= 10;
                 return neg ? -d : d;
             }
-            case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD: // (n)(var)char, (var)binary
+            case 0xE7: case 0xEF:                                        // nvarchar, nchar
             {
                 int max = U16();
-                if (t != 0xA5 && t != 0xAD) Bytes(5); // collation
+                Bytes(5); // collation
                 byte[] data;
                 if (max == 0xFFFF) data = Plp();
                 else { int n = U16(); data = n == 0xFFFF ? null : Bytes(n); }
-                return Decode(t, data);
+                return data == null ? null : Encoding.Unicode.GetString(data);
             }
-            case 0x63: case 0x23: case 0x22:                             // ntext, text, image
+            case 0x63:                                                   // ntext (@stmt past 4000 characters)
             {
                 U32();
-                if (t != 0x22) Bytes(5);
+                Bytes(5);
                 uint n = U32();
-                return Decode(t, n == 0xFFFFFFFF ? null : Bytes((int)n));
+                return n == 0xFFFFFFFF ? null : Encoding.Unicode.GetString(Bytes((int)n));
             }
             default: throw new SqlError($"Parameter type 0x{t:X2} is not supported.");
         }
@@ -139,28 +133,13 @@ class TdsReader
         return ms.ToArray();
     }
 
-    static object Decode(byte t, byte[] d) =>
-        d == null ? null : t switch
-        {
-            0xE7 or 0xEF or 0x63 => Encoding.Unicode.GetString(d),
-            0xA7 or 0xAF or 0x23 => Encoding.Latin1.GetString(d),
-            _ => d,
-        };
-
     static object Fixed(byte t, byte[] d)
     {
         switch (t)
         {
-            case 0x26: return d.Length switch { 1 => (long)d[0], 2 => BitConverter.ToInt16(d), 4 => BitConverter.ToInt32(d), _ => BitConverter.ToInt64(d) };
             case 0x68: return d[0] != 0 ? 1L : 0L;
             case 0x6D: return d.Length == 4 ? (double)BitConverter.ToSingle(d) : BitConverter.ToDouble(d);
-            case 0x6E: return (d.Length == 4 ? BitConverter.ToInt32(d) : (long)BitConverter.ToInt32(d) << 32 | BitConverter.ToUInt32(d, 4)) / 10000m;
-            case 0x24: return new Guid(d).ToString().ToUpperInvariant();
-            default: // DATETIMN
-                var dt = d.Length == 4
-                    ? new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(d)).AddMinutes(BitConverter.ToUInt16(d, 2))
-                    : new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(d)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(d, 4) * 10 / 3.0));
-                return dt.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+            default: return d.Length switch { 1 => (long)d[0], 2 => BitConverter.ToInt16(d), 4 => BitConverter.ToInt32(d), _ => BitConverter.ToInt64(d) };
         }
     }
 }
@@ -246,14 +225,14 @@ class TdsWriter
     {
         var values = rows.Select(r => r[col]).Where(v => v != null).ToList();
         decl = (decl ?? "").ToUpperInvariant();
-        if (decl.Contains("CHAR") || decl.Contains("TEXT") || decl.Contains("CLOB") || decl == "" && values.Any(v => v is string || v is byte[]) || decl == "" && values.Count == 0)
+        if (decl.Contains("CHAR") || decl.Contains("TEXT") || decl == "" && values.Any(v => v is string) || decl == "" && values.Count == 0)
             return values.Any(v => Convert.ToString(v, Inv).Length > 4000) ? Kind.NVarCharMax : Kind.NVarChar;
         if (decl.Contains("BIGINT")) return Kind.BigInt;
         if (decl.Contains("INT") || decl == "" && values.All(v => v is long))
             return values.All(v => Convert.ToInt64(v, Inv) is >= int.MinValue and <= int.MaxValue) ? Kind.Int : Kind.BigInt;
         if (decl.StartsWith("BIT")) return Kind.Bit;
-        if (decl.Contains("DEC") || decl.Contains("NUMERIC") || decl.Contains("MONEY")) return Kind.Decimal;
-        if (decl.Contains("FLOA") || decl.Contains("REAL") || decl.Contains("DOUB") || decl == "") return Kind.Float;
+        if (decl.Contains("DEC") || decl.Contains("NUMERIC")) return Kind.Decimal;
+        if (decl.Contains("FLOA") || decl.Contains("REAL") || decl == "") return Kind.Float;
         return values.Any(v => Convert.ToString(v, Inv).Length > 4000) ? Kind.NVarCharMax : Kind.NVarChar;
     }
 
