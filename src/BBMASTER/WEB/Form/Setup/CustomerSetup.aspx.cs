@@ -58,8 +58,9 @@ namespace BBMASTER.WEB.Form.Setup
                 return DBNull.Value;
             }
             string fileName = Path.GetFileName(FileUploadPhoto.PostedFile.FileName);
-            Directory.CreateDirectory(Server.MapPath("~/Customer/"));
-            FileUploadPhoto.SaveAs(Server.MapPath("~/Customer/") + fileName);
+            string folder = Server.MapPath("~/Customer/");
+            Directory.CreateDirectory(folder);
+            FileUploadPhoto.SaveAs(folder + fileName);
             return "~/Customer/" + fileName;
         }
 

@@ -150,9 +150,10 @@ namespace BBMASTER.WEB.Form.Setup
                 return;
             }
             string fileName = Path.GetFileName(FileUploadPhoto.PostedFile.FileName);
-            FileUploadPhoto.SaveAs(Server.MapPath("~/Product/") + fileName);
-            Session["ImagePath"] = "~/Product/" + fileName;
-            Imageprd.ImageUrl = "~/Product/" + fileName;
+            string imagePath = "~/Product/" + fileName;
+            FileUploadPhoto.SaveAs(Server.MapPath(imagePath));
+            Session["ImagePath"] = imagePath;
+            Imageprd.ImageUrl = imagePath;
             hfFileName.Value = fileName;
             labelPhoto.Text = fileName;
         }
