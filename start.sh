@@ -15,7 +15,7 @@ dotnet build -v q -nologo "$web/BBMASTER.WEB.csproj" >/dev/null
 dotnet build -v q -nologo stubs/SqlServer/SqlServer.csproj >/dev/null
 run=$(mktemp -d) && chmod 755 "$run" # nginx workers write request bodies there
 trap 'kill $(jobs -p) 2>/dev/null; wait; rm -rf "$run"' EXIT
-wait_for() { for _ in $(seq 600); do eval "$1" >/dev/null 2>&1 && return 0; sleep 0.1; done; echo "not started: $2" >&2; exit 1; }
+wait_for() { for _ in $(seq 600); do eval "$1" >/dev/null 2>&1 && return 0; sleep 0.1; done; echo "not started: $2" >&2; cat "$run/fastcgi.log" >&2 2>/dev/null; exit 1; }
 
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port $sqlport "$web/App_Data/Schema.sql" "${extra[@]}" &
 wait_for "exec 3<>/dev/tcp/127.0.0.1/$sqlport" "SQL Server stand-in"
@@ -45,7 +45,7 @@ http {
 }
 CONF
 nginx -c "$run/nginx.conf" -g 'daemon off;' &
-wait_for "curl -sf http://127.0.0.1:$port/Form/Setup/ProductSetup.aspx" "site (see $run/fastcgi.log)"
+wait_for "curl -sf http://127.0.0.1:$port/Form/Setup/ProductSetup.aspx" "site (fastcgi-mono-server4 log below)"
 echo "http://127.0.0.1:$port/Form/Setup/ProductSetup.aspx"
 echo "http://127.0.0.1:$port/Form/Setup/CustomerSetup.aspx"
 wait

@@ -1124,9 +1124,11 @@ namespace ASP {
             // Renders the UpdatePanel, which is the only child added in the builder above, so
             // index 0 is always that panel.
             parameterContainer.Controls[0].RenderControl(@__w);
-            // The script uses a hard-coded client id for the upload but the computed ClientID for
-            // the label. If the container naming changes, only the label lookup adapts.
-            @__w.Write("\r\n    <script>\r\n        function showFileName(input) {\r\n            var file = $(\"#MainContent_FileUploadPhoto\").val();\r\n            var label = document.getElementById(\'");
+            // The script finds the upload and the label by their computed ClientIDs, so both
+            // lookups follow the container naming.
+            @__w.Write("\r\n    <script>\r\n        function showFileName(input) {\r\n            var file = $(\"#");
+            @__w.Write(this.FileUploadPhoto.ClientID);
+            @__w.Write("\").val();\r\n            var label = document.getElementById(\'");
             @__w.Write(this.labelFilename.ClientID);
             @__w.Write("\');\r\n            label.innerText = file;\r\n        }\r\n    </script>\r\n");
         }

@@ -51,7 +51,7 @@ namespace BBMASTER.WEB.Tests
         /// <summary>Raises the postback event that the control's script link sends.</summary>
         public void Event(string id, string argument = "")
         {
-            string target = Regex.Match(Html, "__doPostBack\\((?:'|&#39;)([^'&]*\\$" + id + ")").Groups[1].Value;
+            string target = Regex.Match(Html, "__doPostBack\\(\\\\?(?:'|&#39;)([^'&]*\\$" + id + ")").Groups[1].Value;
             Post(new Dictionary<string, string>(Fields) { ["__EVENTTARGET"] = target, ["__EVENTARGUMENT"] = argument });
         }
 

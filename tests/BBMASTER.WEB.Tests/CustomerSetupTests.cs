@@ -45,6 +45,8 @@ namespace BBMASTER.WEB.Tests
             Assert.Matches("<div class=\"container-fluid\"> <div class=\"row\"> <div class=\"col-12\"> <div class=\"mt-4\"> <div class=\"card\"> <div class=\"card-body\"> <div class=\"text-center\"> <img [^>]*Image01", flat);
             Assert.Matches("<div class=\"custom-file\"> <input type=\"file\"[^>]*> <label[^>]*>Choose Photo</label> </div> </div> <div class=\"form-group\"> <input [^>]*txtMobileNo", flat);
             Assert.Matches("<div class=\"input-group\"> <input [^>]*txtSearch", flat);
+            string upload = Regex.Match(page.Html, "<input type=\"file\"[^>]*id=\"([^\"]*)\"").Groups[1].Value;
+            Assert.Contains("var file = $(\"#" + upload + "\").val();", page.Html);
             Assert.Matches(">Open<.*>Guardian<.*>" + mobile + "<.*>1990123456<.*>c@example.com<.*>Dhaka<.*>Active<", flat);
             Assert.True(Count(page) >= 1);
         }
@@ -57,8 +59,14 @@ namespace BBMASTER.WEB.Tests
             int before = Count(page);
             SaveCustomer(page, "Photo", mobile, photo);
             Assert.Equal(before + 1, Count(page));
-            Assert.Matches("src=\"[^\"]*/Customer/" + photo + "\"", page.Row(mobile));
-            Assert.Equal(new byte[] { 7, 8, 9 }, new HttpClient().GetByteArrayAsync(Site.Address + "/Customer/" + photo).Result);
+            string stored = Regex.Match(page.Row(mobile), "src=\"[^\"]*(/Customer/[0-9a-f]{32}-" + photo + ")\"").Groups[1].Value;
+            Assert.Equal(new byte[] { 7, 8, 9 }, new HttpClient().GetByteArrayAsync(Site.Address + stored).Result);
+
+            // Another customer's photo under the same file name is stored beside it.
+            string other = Mobile();
+            SaveCustomer(page, "Other", other, photo);
+            Assert.Contains(stored + "\"", page.Row(mobile));
+            Assert.DoesNotContain(stored + "\"", page.Row(other));
         }
 
         [Fact]
@@ -83,7 +91,7 @@ namespace BBMASTER.WEB.Tests
             Assert.Equal(mobile, page["txtMobileNo"]);
             Assert.Equal("1990123456", page["txtNationalId"]);
             Assert.Equal("c@example.com", page["txtEmail"]);
-            Assert.EndsWith("/Customer/" + photo, page.ImageSource("Image01"));
+            Assert.EndsWith("-" + photo, page.ImageSource("Image01"));
             Assert.NotEmpty(page["hfId"]);
             Assert.True(page.Has("btnUpdate"));
             Assert.False(page.Has("btnSave"));
@@ -101,7 +109,13 @@ namespace BBMASTER.WEB.Tests
             string row = page.Row(mobile);
             Assert.Contains(">After<", row);
             Assert.Contains(">Inactive<", row);
-            Assert.Contains("/Customer/" + photo + "\"", row);
+            Assert.Contains("-" + photo + "\"", row);
+
+            // A customer deleted after it was selected is not reported as updated.
+            page.ClickImage(page.RowControl(mobile, "btnSelect"));
+            page.ClickImage(page.RowControl(mobile, "btnDelete"));
+            page.Click("btnUpdate");
+            Assert.Contains("alert('Customer not found.')", page.Html);
         }
 
         [Fact]

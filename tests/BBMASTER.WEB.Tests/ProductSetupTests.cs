@@ -54,13 +54,25 @@ namespace BBMASTER.WEB.Tests
             byte[] data = { 1, 2, 3, 4 };
             var page = new Browser(PagePath);
             page.Upload("btnUpload", "FileUploadPhoto", file, data);
-            Assert.EndsWith("/Product/" + file, page.ImageSource("Imageprd"));
-            Assert.Equal(file, page["hfFileName"]);
-            Assert.Equal(data, new HttpClient().GetByteArrayAsync(Site.Address + "/Product/" + file).Result);
+            string stored = page["hfFileName"];
+            Assert.EndsWith("-" + file, stored);
+            Assert.EndsWith("/Product/" + stored, page.ImageSource("Imageprd"));
+            Assert.Equal(data, new HttpClient().GetByteArrayAsync(Site.Address + "/Product/" + stored).Result);
+
+            // The dropdowns post back as they are chosen; the photo stays in the form.
+            page["ddlSupplierList"] = "1";
+            page.Event("ddlSupplierList");
+            page.Event("ddlBrandList");
+            Assert.EndsWith("/Product/" + stored, page.ImageSource("Imageprd"));
 
             string name = Unique();
             SaveProduct(page, name);
-            Assert.Contains("/Product/" + file + "\"", page.Row(name));
+            Assert.Contains("/Product/" + stored + "\"", page.Row(name));
+
+            // Another photo under the same file name leaves the saved one as it is.
+            page.Upload("btnUpload", "FileUploadPhoto", file, new byte[] { 9 });
+            Assert.NotEqual(stored, page["hfFileName"]);
+            Assert.Equal(data, new HttpClient().GetByteArrayAsync(Site.Address + "/Product/" + stored).Result);
         }
 
         [Fact]
@@ -125,6 +137,12 @@ namespace BBMASTER.WEB.Tests
             page.Click("btnUpdate");
             Assert.DoesNotContain(">" + name + "<", page.Html);
             Assert.Matches(">" + renamed + "<.*>Inactive<", Regex.Replace(page.Html, "\\s+", " "));
+
+            // A product deleted after it was selected is not reported as updated.
+            page.ClickImage(page.RowControl(renamed, "btnSelect"));
+            page.ClickImage(page.RowControl(renamed, "btnDelete"));
+            page.Click("btnUpdate");
+            Assert.Contains("alert('Product not found.')", page.Html);
         }
 
         [Fact]

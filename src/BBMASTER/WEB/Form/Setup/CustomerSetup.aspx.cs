@@ -51,13 +51,14 @@ namespace BBMASTER.WEB.Form.Setup
         }
 
         // Saves the posted photo under ~/Customer/ and gives its address, or DBNull when none is posted.
+        // The photo gets a name of its own, so a later photo with the same file name doesn't replace it.
         private object SavePhoto()
         {
             if (!FileUploadPhoto.HasFile)
             {
                 return DBNull.Value;
             }
-            string fileName = Path.GetFileName(FileUploadPhoto.PostedFile.FileName);
+            string fileName = Guid.NewGuid().ToString("N") + "-" + Path.GetFileName(FileUploadPhoto.PostedFile.FileName);
             string folder = Server.MapPath("~/Customer/");
             Directory.CreateDirectory(folder);
             FileUploadPhoto.SaveAs(folder + fileName);
@@ -135,15 +136,17 @@ namespace BBMASTER.WEB.Form.Setup
         protected void btnUpdate_Click(object sender, EventArgs e)
         {
             // A posted photo replaces the stored one; without one the stored photo stays.
+            int updated;
             using (SqlConnection con = new SqlConnection(connectionString))
             using (SqlCommand cmd = new SqlCommand("UPDATE Customer SET Name = @Name, Gurdian = @Gurdian, NID = @NID, Mobile = @Mobile, Email = @Email, Address = @Address, Photo = COALESCE(@Photo, Photo), IsActive = @IsActive WHERE ID = @ID", con))
             {
                 AddCustomerParameters(cmd);
                 cmd.Parameters.AddWithValue("@ID", Convert.ToInt32(hfId.Value));
                 con.Open();
-                cmd.ExecuteNonQuery();
+                updated = cmd.ExecuteNonQuery();
             }
-            ShowMessage("Customer updated successfully.");
+            // A customer deleted since it was selected is not there to update.
+            ShowMessage(updated > 0 ? "Customer updated successfully." : "Customer not found.");
             ClearForm();
             LoadCustomerList();
         }

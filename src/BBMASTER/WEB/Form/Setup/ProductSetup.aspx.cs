@@ -30,12 +30,12 @@ namespace BBMASTER.WEB.Form.Setup
         {
            
             string imageAdress = GetAvatarURL(Convert.ToString(Session["ImagePath"]));
-            // Cleared after reading so the uploaded image shows for one request only; later loads
-            // fall back to the placeholder.
+            // Cleared after reading. A first load shows it, or the placeholder; a postback keeps the
+            // photo that the form shows.
             Session["ImagePath"] = "";
-            Imageprd.ImageUrl = imageAdress;
             if (!IsPostBack)
             {
+                Imageprd.ImageUrl = imageAdress;
                 LoadDropDownList(ddlSupplierList, "SELECT ID, SupplierName FROM Supplier ORDER BY SupplierName", "SupplierName");
                 LoadDropDownList(ddlBrandList, "SELECT ID, BrandName FROM Brand ORDER BY BrandName", "BrandName");
                 LoadDropDownList(ddlGroupList, "SELECT ID, GroupName FROM ProductGroup ORDER BY GroupName", "GroupName");
@@ -149,7 +149,8 @@ namespace BBMASTER.WEB.Form.Setup
                 ShowMessage("Please choose a photo.");
                 return;
             }
-            string fileName = Path.GetFileName(FileUploadPhoto.PostedFile.FileName);
+            // Stored under a name of its own, so a later photo with the same file name doesn't replace it.
+            string fileName = Guid.NewGuid().ToString("N") + "-" + Path.GetFileName(FileUploadPhoto.PostedFile.FileName);
             string imagePath = "~/Product/" + fileName;
             FileUploadPhoto.SaveAs(Server.MapPath(imagePath));
             Session["ImagePath"] = imagePath;
@@ -200,15 +201,17 @@ namespace BBMASTER.WEB.Form.Setup
 
         protected void btnUpdate_Click(object sender, EventArgs e)
         {
+            int updated;
             using (SqlConnection con = new SqlConnection(connectionString))
             using (SqlCommand cmd = new SqlCommand("UPDATE Product SET SupplierId = @SupplierId, BrandId = @BrandId, GroupId = @GroupId, ProductName = @ProductName, BarCode = @BarCode, ModelNo = @ModelNo, Photo = @Photo, Photopath = @Photopath, CPU = @CPU, RPU = @RPU, Discount = @Discount, IsActive = @IsActive WHERE ID = @ID", con))
             {
                 AddProductParameters(cmd);
                 cmd.Parameters.AddWithValue("@ID", Convert.ToInt32(hfId.Value));
                 con.Open();
-                cmd.ExecuteNonQuery();
+                updated = cmd.ExecuteNonQuery();
             }
-            ShowMessage("Product updated successfully.");
+            // A product deleted since it was selected is not there to update.
+            ShowMessage(updated > 0 ? "Product updated successfully." : "Product not found.");
             ClearForm();
             LoadProductList();
         }
